@@ -1,0 +1,148 @@
+using Mueller.Wddx;
+using AxShockwaveFlashObjects;
+using Microsoft.Win32;
+using System.Windows.Forms;
+
+namespace SharpFlash {
+    /**
+        *
+        * Entry point for system registry commands sent from Flash.
+        *
+        * @history sampleFlash 1.0.0
+        *
+        */
+    public class sfSystemRegistry {
+
+        #region Constructor
+ 
+        /**
+         *
+         * Constructor.
+         * Not used since all methods are Static
+         *
+         * @history sampleFlash 1.0.0
+         *
+         */
+        public sfSystemRegistry() {
+        }
+
+        #endregion
+
+        #region Static public methods
+
+        /**
+         *
+         * Handles commands sent from Flash.
+         *
+         * @param list	"|" separated list
+         * @param method	"read", "write", "removeValue" or "removeKey"
+         * @see read
+         * @see write
+         * @see removeValue
+         * @see removeKey
+         *
+         */
+        public static void Command(Form form, AxShockwaveFlash flashApp, string list, string method) {
+
+            // Matching is exact and case-sensitive; any other method string, including null, falls
+            // through with no handler called and no error raised back to Flash.
+            switch (method) {
+
+                // The same list string goes to every handler unparsed, so splitting on "|" is left
+                // to each handler.
+                case "read": {
+
+                   // Form and flashApp are passed through unchanged so a handler can answer Flash
+                   // or show UI on the owning form.
+                   read(form, flashApp, list);
+
+                   break;
+
+                }
+
+                // Order of the cases has no effect; each name maps to exactly one handler and
+                // breaks, so no command runs two handlers.
+                case "removeKey": {
+
+                   removeKey(form, flashApp, list);
+
+                   break;
+
+                }
+
+                case "removeValue": {
+
+                   removeValue(form, flashApp, list);
+
+                   break;
+
+                }
+
+                case "write": {
+
+                   write(form, flashApp, list);
+
+                   break;
+
+                }
+
+            }
+
+        }
+
+        /**
+        *
+        * Handles the "read" command.
+        * Method is called from Flash.
+        *
+        * @see sfSystemRegistry.Command
+        *
+        */
+        public static void read(Form form, AxShockwaveFlash flashApp, string list) {
+        }
+
+        /**
+        *
+        * Handles the "removeKey" command.
+        * Method is called from Flash.
+        *
+        * @see sfSystemRegistry.Command
+        *
+        */
+        public static void removeKey(Form form, AxShockwaveFlash flashApp, string list) {
+        }
+
+        /**
+         *
+         * Handles the "removeValue" command.
+         * Method is called from Flash.
+         *
+         * @see sfSystemRegistry.Command
+         *
+         */
+        public static void removeValue(Form form, AxShockwaveFlash flashApp, string list) {
+        }
+
+        /**
+         *
+         * Handles the "write" command.
+         * Method is called from Flash.
+         *
+         * @see sfSystemRegistry.Command
+         *
+         */
+        public static void write(Form form, AxShockwaveFlash flashApp, string list) {
+        }
+
+        #endregion
+
+        #region Static private properties
+
+        // Instance of WddxSerializer class used for sending and recieving structures to Flash
+        private static WddxSerializer wddxSerializer = new WddxSerializer();
+
+        #endregion
+
+
+    }
+}
