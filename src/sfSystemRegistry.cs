@@ -94,11 +94,14 @@ namespace SharpFlash {
         *
         * Handles the "read" command.
         * Method is called from Flash.
+        * List: "key|value name|Flash variable"
         *
         * @see sfSystemRegistry.Command
         *
         */
         public static void read(Form form, AxShockwaveFlash flashApp, string list) {
+            string[] items = list.Split('|');
+            flashApp.SetVariable(items[2], wddxSerializer.Serialize(Registry.GetValue(items[0], items[1], null)));
         }
 
         /**
@@ -127,11 +130,14 @@ namespace SharpFlash {
          *
          * Handles the "write" command.
          * Method is called from Flash.
+         * List: "key|value name|value"
          *
          * @see sfSystemRegistry.Command
          *
          */
         public static void write(Form form, AxShockwaveFlash flashApp, string list) {
+            string[] items = list.Split('|');
+            Registry.SetValue(items[0], items[1], items[2]);
         }
 
         #endregion
