@@ -1,4 +1,4 @@
-// Stand-in for the Flash Player ActiveX control: it plays no movie, only keeps the movie's variables.
+// Stand-in for the Flash Player control: it plays nothing, only keeps the movie's variables.
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -12,8 +12,7 @@ namespace AxShockwaveFlashObjects {
         }
 
         public string GetVariable(string name) {
-            string value;
-            variables.TryGetValue(name, out value);
+            variables.TryGetValue(name, out string value);
             return value;
         }
     }

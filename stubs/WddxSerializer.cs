@@ -1,6 +1,7 @@
-// Replacement for the WDDX.NET serializer, which no registry serves: writes WDDX 1.0 packets.
+// Replacement for the WDDX.NET serializer (no registry serves it): writes WDDX 1.0 packets.
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Security;
 
 namespace Mueller.Wddx {
@@ -14,18 +15,13 @@ namespace Mueller.Wddx {
             if (obj == null) {
                 return "<null/>";
             }
-            if (obj is string) {
-                return "<string>" + SecurityElement.Escape((string)obj) + "</string>";
+            if (obj is string text) {
+                return "<string>" + SecurityElement.Escape(text) + "</string>";
             }
-            Array array = obj as Array;
-            if (array == null) {
-                return "<number>" + Convert.ToString(obj, CultureInfo.InvariantCulture) + "</number>";
+            if (obj is Array array) {
+                return "<array length='" + array.Length + "'>" + string.Concat(array.Cast<object>().Select(serializeValue)) + "</array>";
             }
-            string items = "";
-            foreach (object item in array) {
-                items += serializeValue(item);
-            }
-            return "<array length='" + array.Length + "'>" + items + "</array>";
+            return "<number>" + Convert.ToString(obj, CultureInfo.InvariantCulture) + "</number>";
         }
     }
 }
