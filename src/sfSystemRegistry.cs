@@ -1,3 +1,4 @@
+using System;
 using Mueller.Wddx;
 using AxShockwaveFlashObjects;
 using Microsoft.Win32;
@@ -108,22 +109,32 @@ namespace SharpFlash {
         *
         * Handles the "removeKey" command.
         * Method is called from Flash.
+        * List: "key"
         *
         * @see sfSystemRegistry.Command
         *
         */
         public static void removeKey(Form form, AxShockwaveFlash flashApp, string list) {
+            int last = list.LastIndexOf('\\');
+            using (RegistryKey parent = openKey(list.Substring(0, last))) {
+                parent?.DeleteSubKeyTree(list.Substring(last + 1), false);
+            }
         }
 
         /**
          *
          * Handles the "removeValue" command.
          * Method is called from Flash.
+         * List: "key|value name"
          *
          * @see sfSystemRegistry.Command
          *
          */
         public static void removeValue(Form form, AxShockwaveFlash flashApp, string list) {
+            string[] items = list.Split('|');
+            using (RegistryKey key = openKey(items[0])) {
+                key?.DeleteValue(items[1], false);
+            }
         }
 
         /**
@@ -138,6 +149,17 @@ namespace SharpFlash {
         public static void write(Form form, AxShockwaveFlash flashApp, string list) {
             string[] items = list.Split('|');
             Registry.SetValue(items[0], items[1], items[2]);
+        }
+
+        #endregion
+
+        #region Static private methods
+
+        // Opens a key named in full for writing
+        private static RegistryKey openKey(string name) {
+            string[] parts = name.Split(new char[] { '\\' }, 2);
+            RegistryKey[] roots = { Registry.ClassesRoot, Registry.CurrentConfig, Registry.CurrentUser, Registry.LocalMachine, Registry.Users };
+            return Array.Find(roots, root => root.Name == parts[0]).OpenSubKey(parts[1], true);
         }
 
         #endregion

@@ -16,17 +16,14 @@ public class sfSystemRegistryTests : IDisposable {
     }
 
     public void Dispose() {
-        Registry.CurrentUser.DeleteSubKeyTree(@"Software\sfSystemRegistryTests", false);
+        command("removeKey", KEY);
     }
 
     [Fact]
     public void CommandCallsNoHandlerForAnUnknownMethod() {
-        AxShockwaveFlash flashApp = new AxShockwaveFlash();
-        flashApp.SetVariable("v", "before");
         foreach (string method in new[] { "Read", null }) {
-            sfSystemRegistry.Command(new Form(), flashApp, KEY + "|user|v", method);
+            Assert.Null(command(method, KEY + "|user|v").GetVariable("v"));
         }
-        Assert.Equal("before", flashApp.GetVariable("v"));
     }
 
     [Fact]
@@ -36,5 +33,21 @@ public class sfSystemRegistryTests : IDisposable {
             command("read", KEY + "|user|v").GetVariable("v"));
         Assert.Equal("<wddxPacket version='1.0'><header/><data><null/></data></wddxPacket>",
             command("read", KEY + "|none|v").GetVariable("v"));
+    }
+
+    [Fact]
+    public void RemoveValueDeletesTheValue() {
+        command("write", KEY + "|user|a");
+        command("removeValue", KEY + "|user");
+        command("removeValue", KEY + "|user");
+        Assert.Null(Registry.GetValue(KEY, "user", null));
+    }
+
+    [Fact]
+    public void RemoveKeyDeletesTheKeyWithItsSubkeys() {
+        command("write", KEY + @"\sub|user|a");
+        command("removeKey", KEY);
+        command("removeKey", KEY);
+        Assert.Null(Registry.CurrentUser.OpenSubKey(@"Software\sfSystemRegistryTests"));
     }
 }
